@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    public static class App
+    {
+        public static List<Form> TranslateForms { get; } = new List<Form>();
+
+        public static void Debug(string message, string category)
+        {
+            Console.WriteLine(category + ": " + message);
+        }
+
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new FrmLocantoComMxSetting(new AppSession()));
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Obsalin
+{
+    public class AppSession
+    {
+        public AppSettings Cfg { get; } = new AppSettings();
+    }
+}
