@@ -114,7 +114,7 @@ namespace Obsalin
             LblOptions.Text = nlp.Options;
             IsSaveOnlyHasPhone.Text = nlp.IsSaveOnlyHasPhone;
             LblInterval.Text = nlp.Interval;
-            LblIntervalList.Text = nlp.GetDetail;
+            LblIntervalList.Text = nlp.GetList;
             LblIntervalNextPage.Text = nlp.NextPage;
             LblIntervalDetail.Text = nlp.GetDetail;
             LblSecond1.Text = nlp.Seconds;
