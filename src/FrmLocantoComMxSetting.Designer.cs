@@ -54,7 +54,7 @@ namespace Obsalin
             Controls.Add(Tab1);
             Controls.Add(BtnReset);
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmLocantoComMxSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

@@ -62,7 +62,7 @@ namespace Obsalin
         }
 
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmLocantoComMxSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
             IsLoaded = true;
