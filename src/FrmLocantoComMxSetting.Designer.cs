@@ -18,23 +18,23 @@ namespace Obsalin
             LblInterval = new UILabel { Location = new Point(20, 170) };
             LblIntervalList = new UILabel { Location = new Point(20, 200) };
             IntervalListMin = new UITextBox { Location = new Point(140, 197), Size = new Size(50, 23) };
-            uiLabel11 = new UILabel { Location = new Point(195, 200), Size = new Size(20, 23), Text = "-" };
+            LblIntervalListTo = new UILabel { Location = new Point(195, 200), Size = new Size(20, 23), Text = "-" };
             IntervalListMax = new UITextBox { Location = new Point(220, 197), Size = new Size(50, 23) };
             LblSecond1 = new UILabel { Location = new Point(280, 200) };
             LblIntervalNextPage = new UILabel { Location = new Point(20, 230) };
             IntervalNextPageMin = new UITextBox { Location = new Point(140, 227), Size = new Size(50, 23) };
-            uiLabel7 = new UILabel { Location = new Point(195, 230), Size = new Size(20, 23), Text = "-" };
+            LblIntervalNextPageTo = new UILabel { Location = new Point(195, 230), Size = new Size(20, 23), Text = "-" };
             IntervalNextPageMax = new UITextBox { Location = new Point(220, 227), Size = new Size(50, 23) };
             LblSecond2 = new UILabel { Location = new Point(280, 230) };
             LblIntervalDetail = new UILabel { Location = new Point(20, 260) };
             IntervalDetailMin = new UITextBox { Location = new Point(140, 257), Size = new Size(50, 23) };
-            uiLabel1 = new UILabel { Location = new Point(195, 260), Size = new Size(20, 23), Text = "-" };
+            LblIntervalDetailTo = new UILabel { Location = new Point(195, 260), Size = new Size(20, 23), Text = "-" };
             IntervalDetailMax = new UITextBox { Location = new Point(220, 257), Size = new Size(50, 23) };
             LblSecond3 = new UILabel { Location = new Point(280, 260) };
             TabOptions = new TabPage();
             TabOptions.Controls.AddRange(new Control[] { LblLogin, LblUsername, Username, LblPassword, Password, LblOptions, IsSaveOnlyHasPhone, LblInterval,
-                LblIntervalList, IntervalListMin, uiLabel11, IntervalListMax, LblSecond1, LblIntervalNextPage, IntervalNextPageMin, uiLabel7, IntervalNextPageMax, LblSecond2,
-                LblIntervalDetail, IntervalDetailMin, uiLabel1, IntervalDetailMax, LblSecond3 });
+                LblIntervalList, IntervalListMin, LblIntervalListTo, IntervalListMax, LblSecond1, LblIntervalNextPage, IntervalNextPageMin, LblIntervalNextPageTo, IntervalNextPageMax, LblSecond2,
+                LblIntervalDetail, IntervalDetailMin, LblIntervalDetailTo, IntervalDetailMax, LblSecond3 });
 
             LblPhoneFormat = new UILabel { Location = new Point(20, 15), Text = "Phone format" };
             PhoneFormat = new UIComboBox { Location = new Point(140, 12), Size = new Size(200, 23), DropDownStyle = ComboBoxStyle.DropDownList };
